@@ -594,6 +594,17 @@ namespace OBVIRIX
             oda.DeleteCommand.Transaction = tr;
         }
 
+        /// <summary>
+        /// 按查询语句生成在事务中保存数据的适配器
+        /// </summary>
+        public static OleDbDataAdapter Exe_adapter(string str_sql, OleDbTransaction tr)
+        {
+            OleDbDataAdapter oda = new OleDbDataAdapter(str_sql, tr.Connection);
+            oda.SelectCommand.Transaction = tr;
+            cBuilder(oda, new OleDbCommandBuilder(oda), tr.Connection, tr);
+            return oda;
+        }
+
         #endregion
 
         #region///// 执行用于在以前结余与本年打印报表的SQL语句

@@ -79,7 +79,7 @@ namespace OBVIRIX
             // The file name joins the name and idcard of the row with the highest id, so it
             // follows the most recently entered applicant.
             string filename = DataBase.Exe_Scalar("select name from ex_student order by id desc") + "_" + DataBase.Exe_Scalar("select idcard from ex_student order by id desc");
-            if (filename == "")
+            if (filename == "_")
             {
                 MessageBox.Show("请录入基本信息后再导出！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;

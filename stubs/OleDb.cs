@@ -14,22 +14,13 @@ namespace System.Data.OleDb
 {
     public enum OleDbType
     {
-        Empty = 0,
-        Integer = 3,
-        Currency = 6,
-        Date = 7,
-        Boolean = 11,
-        VarWChar = 202,
-        VarChar = 200,
-        LongVarBinary = 205
+        VarChar = 200
     }
 
     public sealed class OleDbConnection : DbConnection
     {
         private string _connectionString = "";
         internal SqliteConnection Inner;
-
-        public OleDbConnection() { }
 
         public OleDbConnection(string connectionString)
         {
@@ -233,11 +224,6 @@ namespace System.Data.OleDb
 
         public OleDbCommand() { }
 
-        public OleDbCommand(string cmdText)
-        {
-            CommandText = cmdText;
-        }
-
         public OleDbCommand(string cmdText, OleDbConnection connection)
         {
             CommandText = cmdText;
@@ -325,8 +311,6 @@ namespace System.Data.OleDb
 
     public sealed class OleDbDataAdapter : DbDataAdapter
     {
-        public OleDbDataAdapter() { }
-
         public OleDbDataAdapter(OleDbCommand selectCommand)
         {
             SelectCommand = selectCommand;
@@ -368,8 +352,6 @@ namespace System.Data.OleDb
     /// </summary>
     public sealed class OleDbCommandBuilder : DbCommandBuilder
     {
-        public OleDbCommandBuilder() { }
-
         public OleDbCommandBuilder(OleDbDataAdapter adapter)
         {
             QuotePrefix = "[";

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.Common;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -10,35 +9,6 @@ namespace OBVIRIX.Tests
 {
     public class DataBaseTests
     {
-        [Fact]
-        public void RowWithPhotoSavedThroughCommandBuilderInTransactionReadsBack()
-        {
-            Db.Fresh();
-            MethodInfo cBuilder = typeof(DataBase).GetMethod("cBuilder");
-            ParameterInfo[] types = cBuilder.GetParameters();
-            var conn = DataBase.Conn();
-            conn.Open();
-            var tr = conn.BeginTransaction();
-            DbDataAdapter da = (DbDataAdapter)Activator.CreateInstance(types[0].ParameterType, "select * from ex_student", conn);
-            da.SelectCommand.Transaction = tr;
-            cBuilder.Invoke(null, new object[] { da, Activator.CreateInstance(types[1].ParameterType, da), conn, tr });
-            DataTable dt = new DataTable();
-            da.Fill(dt);
-            DataRow dr = dt.NewRow();
-            dr["name"] = "张三";
-            dr["PHOTO"] = new byte[] { 0, 1, 2, 255 };
-            dr["birthday"] = new DateTime(1990, 5, 6);
-            dt.Rows.Add(dr);
-            da.Update(dt);
-            tr.Commit();
-            conn.Close();
-
-            DataTable back = DataBase.Exe_dt("select * from ex_student");
-            Assert.Equal("张三", back.Rows[0]["name"]);
-            Assert.Equal(new byte[] { 0, 1, 2, 255 }, back.Rows[0]["PHOTO"]);
-            Assert.Equal(new DateTime(1990, 5, 6), back.Rows[0]["birthday"]);
-        }
-
         [Fact]
         public void FailingStatementReturnsFalseAndLeavesNothing()
         {

@@ -122,10 +122,11 @@ namespace OBVIRIX.Tests
             ThreeApplicants();
             GL form = new GL();
             form.Show();
-            Assert.False(Db.Find<DataGridView>(form, "dgv").ReadOnly);
-            Grid(form).Rows[0]["VERSTATECODE"] = "1";
-            Grid(form).Rows[0]["VERMEMO"] = "审核通过";
+            DataGridView dgv = Db.Find<DataGridView>(form, "dgv");
+            Assert.False(dgv.ReadOnly);
             Grid(form).Rows[1].Delete();
+            dgv.Rows[0].Cells["VERSTATECODE"].Value = "1";
+            dgv.Rows[0].Cells["VERMEMO"].Value = "审核通过";
 
             Assert.Null(form.Save());
             form.Close();

@@ -30,10 +30,7 @@ namespace OBVIRIX.Class
             OleDbTransaction tr = conn.BeginTransaction();
             try
             {
-                OleDbDataAdapter da = new OleDbDataAdapter("select * from ex_student where 1=0", conn);
-                da.SelectCommand.Transaction = tr;
-                OleDbCommandBuilder cb = new OleDbCommandBuilder(da);
-                DataBase.cBuilder(da, cb, conn, tr);
+                OleDbDataAdapter da = DataBase.Exe_adapter("select * from ex_student where 1=0", tr);
                 DataTable dt = new DataTable();
                 da.Fill(dt);
                 HashSet<string> idcards = new HashSet<string>();

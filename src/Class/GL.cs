@@ -80,6 +80,8 @@ namespace OBVIRIX.Class
         /// </summary>
         internal string Save()
         {
+            dgv.EndEdit();
+            this.BindingContext[_dt].EndCurrentEdit();
             DataTable changes = _dt.GetChanges();
             if (changes == null)
                 return null;
@@ -88,10 +90,7 @@ namespace OBVIRIX.Class
             OleDbTransaction tr = conn.BeginTransaction();
             try
             {
-                OleDbDataAdapter da = new OleDbDataAdapter("select id, VERSTATECODE, VERMEMO, BIT_FEE, FEE, bit_check from ex_student", conn);
-                da.SelectCommand.Transaction = tr;
-                OleDbCommandBuilder cb = new OleDbCommandBuilder(da);
-                DataBase.cBuilder(da, cb, conn, tr);
+                OleDbDataAdapter da = DataBase.Exe_adapter("select id, VERSTATECODE, VERMEMO, BIT_FEE, FEE, bit_check from ex_student", tr);
                 da.Update(changes);
                 tr.Commit();
             }
@@ -115,7 +114,6 @@ namespace OBVIRIX.Class
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            dgv.EndEdit();
             string error = Save();
             if (error != null)
                 MessageBox.Show(error, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);

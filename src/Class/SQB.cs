@@ -81,10 +81,7 @@ namespace OBVIRIX.Class
             OleDbTransaction tr = conn.BeginTransaction();
             try
             {
-                OleDbDataAdapter da = new OleDbDataAdapter("select * from ex_student where 1=0", conn);
-                da.SelectCommand.Transaction = tr;
-                OleDbCommandBuilder cb = new OleDbCommandBuilder(da);
-                DataBase.cBuilder(da, cb, conn, tr);
+                OleDbDataAdapter da = DataBase.Exe_adapter("select * from ex_student where 1=0", tr);
                 DataTable dt = new DataTable();
                 da.Fill(dt);
                 DataRow dr = dt.NewRow();
@@ -135,8 +132,8 @@ namespace OBVIRIX.Class
                     c.Text = "";
                 else if (c is CheckBox)
                     ((CheckBox)c).Checked = false;
-                else if (c is ComboBox && ((ComboBox)c).Items.Count > 0)
-                    ((ComboBox)c).SelectedIndex = 0;
+                else if (c is ComboBox)
+                    ((ComboBox)c).SelectedIndex = ((ComboBox)c).DataSource == null ? -1 : 0;
             }
             PHOTO.Image = null;
             _photo = null;
