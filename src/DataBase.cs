@@ -143,13 +143,13 @@ namespace OBVIRIX
                 myConn.Open();
                 try
                 {
-                    // Any failure, including bad SQL or a missing table, ends up as an empty
-                    // string, the same result as a query that finds no row or a null value.
+                    // A failure, such as bad SQL or a missing table, is thrown to the caller; only
+                    // a query that finds no row or a null value ends up as an empty string.
                     str = myCom.ExecuteScalar();
                 }
-                catch
+                catch (Exception Ex)
                 {
-                    str = null;
+                    throw (Ex);
                 }
                 finally
                 {
@@ -159,8 +159,6 @@ namespace OBVIRIX
                     myConn.Dispose();
                 }
 
-                // Both a null result and a query error come back as "", so callers cannot tell "no
-                // value" from "failed".
                 return ((str == null) ? "" : str.ToString());
             }
 
@@ -188,7 +186,7 @@ namespace OBVIRIX
                     myComm.Dispose();
                 }
 
-                // Unlike the version without a transaction, errors are rethrown here so the caller
+                // As in the version without a transaction, errors are rethrown here so the caller
                 // can roll back; only a missing row becomes "".
                 return ((str == null) ? "" : str.ToString());
             }
@@ -625,11 +623,14 @@ namespace OBVIRIX
             {
                 OleDbCommand myCom = new OleDbCommand(str_sql[i], conn);
                 myCom.Transaction = tr;
-
-                myCom.ExecuteNonQuery();
-                // Dispose is not reached when ExecuteNonQuery throws, so the failing command is
-                // left undisposed.
-                myCom.Dispose();
+                try
+                {
+                    myCom.ExecuteNonQuery();
+                }
+                finally
+                {
+                    myCom.Dispose();
+                }
             }
         }
 

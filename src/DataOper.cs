@@ -214,7 +214,9 @@ namespace OBVIRIX
                 }
                 else if (bytes[0] >= 215)
                 {
-                    chrs += ALL.Substring(GBK.IndexOf(hz[i].ToString(), 0), 1);
+                    int index = GBK.IndexOf(hz[i].ToString(), 0);
+                    if (index >= 0)
+                        chrs += ALL.Substring(index, 1);
                 }
             }
             return chrs.ToUpper();
@@ -227,7 +229,7 @@ namespace OBVIRIX
         public static bool IsNumber(string strNumber)
         {
             Regex notNumberReg = new Regex(@"[^0-9]");
-            return !notNumberReg.IsMatch(strNumber);
+            return strNumber != "" && !notNumberReg.IsMatch(strNumber);
         }
 
         /// <summary>
@@ -285,6 +287,7 @@ namespace OBVIRIX
 
                 if (nLength > length)
                 {
+                    sb.Remove(sb.Length - 1, 1);
                     isCut = true;
                     break;
                 }
@@ -436,7 +439,8 @@ namespace OBVIRIX
             }
             catch
             {
-
+                dt.Close();
+                throw;
             }
             dt.Close();
 
@@ -949,7 +953,7 @@ namespace OBVIRIX
             {
                 DataBase.Exe_cmd(
                 "insert into sys_log (logid,username,ip,cz,czsj) values ('"
-                + getlsh("sys_log", "logid")
+                + getlsh("sys_log", "logid", tr)
                 + "','" + setTrueString(userid).Replace("'", "''")
                 + "','" + setTrueString(ip).Replace("'", "''")
                 + "','" + setTrueString(cz).Replace("'", "''")
@@ -1076,6 +1080,11 @@ namespace OBVIRIX
                         if ((setDBNull(dr["type", DataRowVersion.Original]) == "B" || setDBNull(dr["type", DataRowVersion.Original]) == "C" || setDBNull(dr["type", DataRowVersion.Original]) == "D" || setDBNull(dr["type", DataRowVersion.Original]) == "E") && (setDBNull(dr["type"]) != "B" && setDBNull(dr["type"]) != "C" && setDBNull(dr["type"]) != "D" && setDBNull(dr["type"]) != "E"))
                         {
                             sql = "ALTER table " + sqlName(tname) + " DROP COLUMN  " + sqlName(dr["cname", DataRowVersion.Original].ToString() + "_MC");
+                            DataBase.Exe_cmd(sql, tr);
+                        }
+                        else if ((setDBNull(dr["type", DataRowVersion.Original]) != "B" && setDBNull(dr["type", DataRowVersion.Original]) != "C" && setDBNull(dr["type", DataRowVersion.Original]) != "D" && setDBNull(dr["type", DataRowVersion.Original]) != "E") && (setDBNull(dr["type"]) == "B" || setDBNull(dr["type"]) == "C" || setDBNull(dr["type"]) == "D" || setDBNull(dr["type"]) == "E"))
+                        {
+                            sql = "ALTER table " + sqlName(tname) + " add " + sqlName(dr["cname"].ToString() + "_MC") + typeStr(dr);
                             DataBase.Exe_cmd(sql, tr);
                         }
                     }

@@ -97,19 +97,20 @@ namespace OBVIRIX
                     File.Delete(Application.StartupPath + "\\" + filename + ".dat");
                 File.Copy(Application.StartupPath + "\\lilun.dat", Application.StartupPath + "\\" + filename + ".dat");
 
+                OleDbConnection conn = null;
                 try
                 {
                     string connectionstring = "";
                     // This relies on |DataDirectory| resolving to the startup folder, where the
                     // working copy was just written.
                     connectionstring = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=|DataDirectory|\\" + filename + ".dat";
-                    OleDbConnection conn = new OleDbConnection(connectionstring);
+                    conn = new OleDbConnection(connectionstring);
                     OleDbCommand cmd = new OleDbCommand();
                     cmd.Connection = conn;
                     conn.Open();
                     // The export keeps the applicant data and drops the batch, job, grade and unit
-                    // tables. If any drop fails, the catch ends the export and the working copy
-                    // stays in the startup folder.
+                    // tables. If any drop fails, the catch closes the connection, ends the export
+                    // and the working copy stays in the startup folder.
                     cmd.CommandText = "drop table ex_batch";
                     cmd.ExecuteNonQuery();//删除期次信息表
                     cmd.CommandText = "drop table ex_batchjob";
@@ -137,6 +138,8 @@ namespace OBVIRIX
                 }
                 catch
                 {
+                    if (conn != null && conn.State == ConnectionState.Open)
+                        conn.Close();
                     MessageBox.Show("导出失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 #endregion
@@ -223,11 +226,12 @@ namespace OBVIRIX
                     File.Delete(Application.StartupPath + "\\" + filename + ".dat");
                 File.Copy(Application.StartupPath + "\\lilun.dat", Application.StartupPath + "\\" + filename + ".dat");
 
+                OleDbConnection conn = null;
                 try
                 {
                     string connectionstring = "";
                     connectionstring = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=|DataDirectory|\\" + filename + ".dat";
-                    OleDbConnection conn = new OleDbConnection(connectionstring);
+                    conn = new OleDbConnection(connectionstring);
                     OleDbCommand cmd = new OleDbCommand();
                     cmd.Connection = conn;
                     conn.Open();
@@ -253,6 +257,8 @@ namespace OBVIRIX
                 }
                 catch
                 {
+                    if (conn != null && conn.State == ConnectionState.Open)
+                        conn.Close();
                     MessageBox.Show("导出失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 #endregion
@@ -292,6 +298,9 @@ namespace OBVIRIX
             foreach (DataRow dr in dt.Rows)
             {
                 // Photos are named by idcard, so rows with the same idcard write to the same file.
+                // A row without a stored photo has nothing to write and is passed over.
+                if (dr["photo"] == DBNull.Value)
+                    continue;
                 string photopath = path  + "/" + DataOper.setDBNull(dr["idcard"]) +  ".jpg";
                 byte[] image = (byte[])dr["photo"];
                 MemoryStream ms = new MemoryStream(image);
@@ -301,6 +310,8 @@ namespace OBVIRIX
                 if (File.Exists(photopath))
                     File.Delete(photopath);
                 img.Save(photopath);              
+                img.Dispose();
+                ms.Dispose();
             }
             MessageBox.Show("导出完毕！");
         }

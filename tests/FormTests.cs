@@ -33,6 +33,42 @@ namespace OBVIRIX.Tests
         }
     }
 
+    public class PhotoExportTests
+    {
+        [Fact]
+        public void PhotoExportWritesEachStoredPhotoAndPassesOverARowWithout()
+        {
+            Db.Fresh();
+            DataBase.Exe_cmd("insert into ex_student (name, idcard) values ('无照', '110101199001010099')");
+            Db.Register("有照", "110101199001010088", "01", "J01");
+            Form1 start = new Form1();
+            start.Show();
+            Db.Find<Button>(start, "btnUnit").PerformClick();
+            Main main = Application.OpenForms.OfType<Main>().Single();
+            string with = Path.Combine(Application.StartupPath, "110101199001010088.jpg");
+            string without = Path.Combine(Application.StartupPath, "110101199001010099.jpg");
+            // The folder dialog and the closing message are answered as a user cancels them.
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    f.Close();
+            };
+            answer.Start();
+            try
+            {
+                main.MainMenuStrip.Items["m8"].PerformClick();
+                Assert.Equal(File.ReadAllBytes(Db.Photo(Color.Blue)), File.ReadAllBytes(with));
+                Assert.False(File.Exists(without));
+            }
+            finally
+            {
+                answer.Dispose();
+                File.Delete(with);
+            }
+        }
+    }
+
     public class RegistrationTests
     {
         [Fact]

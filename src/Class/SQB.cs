@@ -58,7 +58,7 @@ namespace OBVIRIX.Class
                 if (t.Text.Trim() != "" && !DataOper.IsTime(t.Text.Trim()))
                     return Caption(t) + "不是有效的日期！";
             foreach (TextBox t in new TextBox[] { age, WORKAGE })
-                if (!DataOper.IsNumber(t.Text.Trim()))
+                if (t.Text.Trim() != "" && !DataOper.IsNumber(t.Text.Trim()))
                     return Caption(t) + "必须是数字！";
             return null;
         }
