@@ -83,7 +83,7 @@ namespace OBVIRIX
             this.ClientSize = new System.Drawing.Size(857, 503);
             this.Name = "Form2";
             this.Text = "Form2";
-            this.Load += new System.EventHandler(this.previewControl1_Load);
+            this.Load += new System.EventHandler(this.Form2_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dS)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.report1)).EndInit();
             this.ResumeLayout(false);
@@ -105,7 +105,7 @@ namespace OBVIRIX
             InitializeComponent();
         }
 
-        private void previewControl1_Load(object sender, EventArgs e)
+        private void Form2_Load(object sender, EventArgs e)
         {
             #region
             long id;

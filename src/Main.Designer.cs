@@ -74,28 +74,28 @@ namespace OBVIRIX
             this.m1.Name = "m1";
             this.m1.Size = new System.Drawing.Size(92, 21);
             this.m1.Text = "个人开始报名";
-            this.m1.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.m1.Click += new System.EventHandler(this.m1_Click);
             // 
             // m2
             // 
             this.m2.Name = "m2";
             this.m2.Size = new System.Drawing.Size(116, 21);
             this.m2.Text = "导出个人上传数据";
-            this.m2.Click += new System.EventHandler(this.toolStripButton2_Click);
+            this.m2.Click += new System.EventHandler(this.m2_Click);
             // 
             // m3
             // 
             this.m3.Name = "m3";
             this.m3.Size = new System.Drawing.Size(92, 21);
             this.m3.Text = "导入个人报名";
-            this.m3.Click += new System.EventHandler(this.toolStripButton4_Click);
+            this.m3.Click += new System.EventHandler(this.m3_Click);
             // 
             // m4
             // 
             this.m4.Name = "m4";
             this.m4.Size = new System.Drawing.Size(92, 21);
             this.m4.Text = "管理报名信息";
-            this.m4.Click += new System.EventHandler(this.toolStripButton5_Click);
+            this.m4.Click += new System.EventHandler(this.m4_Click);
             // 
             // m5
             // 
@@ -125,14 +125,14 @@ namespace OBVIRIX
             this.m6.Name = "m6";
             this.m6.Size = new System.Drawing.Size(116, 21);
             this.m6.Text = "导出单位上传数据";
-            this.m6.Click += new System.EventHandler(this.toolStripButton7_Click);
+            this.m6.Click += new System.EventHandler(this.m6_Click);
             // 
             // m7
             // 
             this.m7.Name = "m7";
             this.m7.Size = new System.Drawing.Size(44, 21);
             this.m7.Text = "退出";
-            this.m7.Click += new System.EventHandler(this.toolStripButton3_Click);
+            this.m7.Click += new System.EventHandler(this.m7_Click);
             // 
             // toolStripMenuItem1
             // 

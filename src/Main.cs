@@ -39,7 +39,7 @@ namespace OBVIRIX
             _state = state;
             InitializeComponent();
         }
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void m1_Click(object sender, EventArgs e)
         {
             if (!checkchildfrm("SQB"))
             {
@@ -73,7 +73,7 @@ namespace OBVIRIX
             return false;
         }
 
-        private void toolStripButton2_Click(object sender, EventArgs e)
+        private void m2_Click(object sender, EventArgs e)
         {
             #region
             // The file name joins the name and idcard of the row with the highest id, so it
@@ -165,7 +165,7 @@ namespace OBVIRIX
             File.Delete(Application.StartupPath + "\\" + mdbfilename);
             File.Move(Application.StartupPath + "\\temp.mdb", Application.StartupPath + "\\" + mdbfilename);
         }
-        private void toolStripButton3_Click(object sender, EventArgs e)
+        private void m7_Click(object sender, EventArgs e)
         {
             this.Close();
         }
@@ -188,7 +188,7 @@ namespace OBVIRIX
             }
         }
 
-        private void toolStripButton4_Click(object sender, EventArgs e)
+        private void m3_Click(object sender, EventArgs e)
         {
             if (!checkchildfrm("DRGR"))
             {
@@ -198,7 +198,7 @@ namespace OBVIRIX
             }
         }
 
-        private void toolStripButton5_Click(object sender, EventArgs e)
+        private void m4_Click(object sender, EventArgs e)
         {
             if (!checkchildfrm("GL"))
             {
@@ -208,7 +208,7 @@ namespace OBVIRIX
             }
         }
 
-        private void toolStripButton7_Click(object sender, EventArgs e)
+        private void m6_Click(object sender, EventArgs e)
         {
             #region
             // The unit export names its working copy by the latest idcard only; the target name
