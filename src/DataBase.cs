@@ -14,8 +14,7 @@ namespace OBVIRIX
                 {
                     // This always returns "2"; per the summary, 0 means Sql Server, 1 Access and 2
                     // Foxpro.
-                    string DBType = "2";
-                    return DBType;
+                    return "2";
                 }
 
                 /// <summary>
@@ -24,12 +23,10 @@ namespace OBVIRIX
                 /// <returns></returns>
                 public static OleDbConnection Conn()
                 {
-                    // DBType is read but not used; the connection string below is always the Jet
-                    // 4.0 Access provider.
-                    string DBType = DataBase.OleDbClass();
-                    string ConnStr = "";
+                    // The connection string is always the Jet 4.0 Access provider, whatever
+                    // OleDbClass returns.
                     //access 程序
-                    ConnStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=|DataDirectory|\\lilun.dat";
+                    string ConnStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=|DataDirectory|\\lilun.dat";
                     // The connection is returned closed and not yet owned by anyone; the caller
                     // must open, close and dispose it.
                     OleDbConnection myconn = new OleDbConnection(ConnStr);

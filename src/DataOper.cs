@@ -84,8 +84,7 @@ namespace OBVIRIX
                     provider.Key = Encoding.ASCII.GetBytes("CHANGEME");
                     provider.IV = Encoding.ASCII.GetBytes("CHANGEME");
                     ICryptoTransform transform = provider.CreateDecryptor();
-                    byte[] buffer = new byte[password.Length];
-                    buffer = Convert.FromBase64String(password);
+                    byte[] buffer = Convert.FromBase64String(password);
                     MemoryStream stream = new MemoryStream();
                     CryptoStream stream2 = new CryptoStream(stream, transform, CryptoStreamMode.Write);
                     stream2.Write(buffer, 0, buffer.Length);
@@ -103,10 +102,8 @@ namespace OBVIRIX
         public static string CHR(int Data)
         {
             ASCIIEncoding asc = new ASCIIEncoding();
-            byte[] bb;
             byte[] bc = { byte.Parse(Data.ToString()) };
-            bb = bc;
-            return asc.GetChars(bb)[0].ToString();
+            return asc.GetChars(bc)[0].ToString();
         }
 
         public static int ASC(string Data)
@@ -142,11 +139,8 @@ namespace OBVIRIX
         }
         public static string[] Split(string v, string delimstr)
         {
-            string[] result = null;
-            string str = delimstr;
-            char[] delim = str.ToCharArray();
-            result = v.Split(delim);
-            return result;
+            char[] delim = delimstr.ToCharArray();
+            return v.Split(delim);
         }
         public static string GetFirstLetter(string hz)
         {
@@ -274,7 +268,7 @@ namespace OBVIRIX
             bool isCut = false;
             for (int i = 0; i < stringChar.Length; i++)
             {
-                if (regex.IsMatch((stringChar[i]).ToString()))
+                if (regex.IsMatch(stringChar[i].ToString()))
                 {
                     sb.Append(stringChar[i]);
                     nLength += 2;
@@ -388,7 +382,7 @@ namespace OBVIRIX
                 }
 
                 shu[xx] = ((char)aaa).ToString();
-                pid_ = shu[xx].ToString() + pid_;
+                pid_ = shu[xx] + pid_;
             }
             return pid_;
         }
@@ -406,18 +400,18 @@ namespace OBVIRIX
             lm = lm.Replace("'", "''");
 
 
-            OleDbConnection dt = DataBase.Conn();
+            OleDbConnection conn = DataBase.Conn();
             OleDbCommand cmd;
             string rq;
             int i;
             string lsh = "";
             rq = getrq();
-            dt.Open();
+            conn.Open();
 
             try
             {
 
-                cmd = new OleDbCommand("select count(*) from sys_lshglb where bm='" + tablename + "' and lm='" + lm + "' and rq='" + rq + "'", dt);
+                cmd = new OleDbCommand("select count(*) from sys_lshglb where bm='" + tablename + "' and lm='" + lm + "' and rq='" + rq + "'", conn);
                 i = int.Parse(cmd.ExecuteScalar().ToString());
                 if (i > 0)
                 {
@@ -439,10 +433,10 @@ namespace OBVIRIX
             }
             catch
             {
-                dt.Close();
+                conn.Close();
                 throw;
             }
-            dt.Close();
+            conn.Close();
 
             return lsh;
         }
@@ -511,7 +505,7 @@ namespace OBVIRIX
             if (lm != "X") lm = lm.ToLower();
             tablename = tablename.Replace("'", "''");
             lm = lm.Replace("'", "''");
-            int i; ;
+            int i;
             string lsh = "";
             try
             {
@@ -557,7 +551,7 @@ namespace OBVIRIX
             if (lm != "X") lm = lm.ToLower();
             tablename = tablename.Replace("'", "''");
             lm = lm.Replace("'", "''");
-            int i; ;
+            int i;
             string lsh = "";
             try
             {
@@ -659,19 +653,17 @@ namespace OBVIRIX
         /// <returns></returns>
         public static string OleDbIsNull(string y,string nvl)
         {
-         
-            string dddd = nvl;
             string fl = DataBase.OleDbClass();
             switch (fl)
             {
                 case "0":
-                    return "isnull(" + y + "," + dddd + ")";
+                    return "isnull(" + y + "," + nvl + ")";
                 case "1":
-                    return "nvl(" + y + "," + dddd + ")";
+                    return "nvl(" + y + "," + nvl + ")";
                 case "2":
-                    return "iif(isnull(" + y + ")," + dddd + "," + y + ")";
+                    return "iif(isnull(" + y + ")," + nvl + "," + y + ")";
             }
-            return "isnull(" + y + "," + dddd + ")";
+            return "isnull(" + y + "," + nvl + ")";
         }
 
 
@@ -989,7 +981,7 @@ namespace OBVIRIX
         /// <returns></returns>
         public static string GetCode(BindingSource bs)
         {
-            DataRowView dr = ((DataRowView)bs.Current);
+            DataRowView dr = (DataRowView)bs.Current;
             return dr.Row["code"].ToString();
         }
 

@@ -43,9 +43,8 @@ namespace OBVIRIX
         {
             if (!checkchildfrm("SQB"))
             {
-                string memo = "";
                 // A missing "memo" setting becomes an empty string.
-                memo = ConfigurationManager.AppSettings["memo"] == null ? "" : ConfigurationManager.AppSettings["memo"];
+                string memo = ConfigurationManager.AppSettings["memo"] == null ? "" : ConfigurationManager.AppSettings["memo"];
 
                 SQB tf = new SQB("1",memo);
                 tf.ShowDialog();
@@ -87,7 +86,7 @@ namespace OBVIRIX
             string num = DataBase.Exe_Scalar("select count(id) from ex_student");
             // The suggested name adds the row count, e.g. name A, idcard 123 and 5 rows give
             // "A_123_5人.dat".
-            SFD2.FileName = filename +"_"+num.ToString()+ "人.dat";
+            SFD2.FileName = filename +"_"+num+ "人.dat";
             if (SFD2.ShowDialog() == DialogResult.OK)
             {
                 #region
@@ -100,10 +99,9 @@ namespace OBVIRIX
                 OleDbConnection conn = null;
                 try
                 {
-                    string connectionstring = "";
                     // This relies on |DataDirectory| resolving to the startup folder, where the
                     // working copy was just written.
-                    connectionstring = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=|DataDirectory|\\" + filename + ".dat";
+                    string connectionstring = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=|DataDirectory|\\" + filename + ".dat";
                     conn = new OleDbConnection(connectionstring);
                     OleDbCommand cmd = new OleDbCommand();
                     cmd.Connection = conn;
@@ -229,8 +227,7 @@ namespace OBVIRIX
                 OleDbConnection conn = null;
                 try
                 {
-                    string connectionstring = "";
-                    connectionstring = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=|DataDirectory|\\" + filename + ".dat";
+                    string connectionstring = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=|DataDirectory|\\" + filename + ".dat";
                     conn = new OleDbConnection(connectionstring);
                     OleDbCommand cmd = new OleDbCommand();
                     cmd.Connection = conn;
@@ -288,12 +285,11 @@ namespace OBVIRIX
 
         private void m8_Click(object sender, EventArgs e)
         {
-            string path = "";
             // The dialog result is not checked, so cancelling leaves the preselected startup
             // folder as the target.
             FBD.SelectedPath = Application.StartupPath;
             FBD.ShowDialog();
-            path = FBD.SelectedPath;
+            string path = FBD.SelectedPath;
             DataTable dt = DataBase.Exe_dt("select * from ex_student");
             foreach (DataRow dr in dt.Rows)
             {
